@@ -49,9 +49,9 @@ public class Dice: MonoBehaviour {
 	int GetPoint(float fx,float fy,float fz){
 		int x,y,z;
 		int ad=0;
-		x=Mathf.RoundToInt(fx);y=Mathf.RoundToInt(fy);z=Mathf.RoundToInt(fz);
-		// Angles are rounded to whole degrees; with x at 90 or 270, z does not matter; unmatched
-		// angles give 0.
+		x=Mathf.RoundToInt(fx)%360;y=Mathf.RoundToInt(fy)%360;z=Mathf.RoundToInt(fz)%360;
+		// Angles are rounded to whole degrees, 360 counting as 0; with x at 90 or 270, z does not
+		// matter; unmatched angles give 0.
 		if ((x==0)&&(z==0)){
 			ad=5;
 		}//5

@@ -61,6 +61,7 @@ public class GameTests {
 	[InlineData("180 0 270", 1)]
 	[InlineData("270 0 90", 2)]
 	[InlineData("0 0 45", 0)]
+	[InlineData("359.7 0 359.8", 5)]
 	public void EachRestingOrientationGivesItsPoint (string angles, int point) {
 		string[] shown=Play("Throw !", "land "+angles);
 		Assert.Equal("screen: Point : "+point+" [Pick Up]", shown.Last());
