@@ -26,7 +26,7 @@ public class Dice: MonoBehaviour {
 		case 1:
 			GetComponent<Rigidbody>().isKinematic=true;
 			GetComponent<Transform>().position=new Vector3(x,20,z);
-			transform.GetComponent<Transform>().transform.Rotate(2,2,2);
+			transform.Rotate(2,2,2);
 			break;
 		case 2:
 			GetComponent<Rigidbody>().isKinematic=false;
