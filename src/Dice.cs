@@ -38,7 +38,7 @@ public class Dice: MonoBehaviour {
 			break;
 		case 4:
 			// Point is read only at exactly zero velocity; a die still creeping stays in state 4.
-			if (GetComponent<Rigidbody>().velocity.Equals(new Vector3(0,0,0))){
+			if (GetComponent<Rigidbody>().velocity.Equals(Vector3.zero)){
 				Point=GetPoint(GetComponent<Rigidbody>().rotation.eulerAngles.x,GetComponent<Rigidbody>().rotation.eulerAngles.y,GetComponent<Rigidbody>().rotation.eulerAngles.z);
 				DiceState=5;}
 			break;
