@@ -48,40 +48,40 @@ public class Dice: MonoBehaviour {
 	}//def update
 	int GetPoint(float fx,float fy,float fz){
 		int x,y,z;
-		int ad=0;
+		int point=0;
 		x=Mathf.RoundToInt(fx)%360;y=Mathf.RoundToInt(fy)%360;z=Mathf.RoundToInt(fz)%360;
 		// Angles are rounded to whole degrees, 360 counting as 0; with x at 90 or 270, z does not
 		// matter; unmatched angles give 0.
 		if ((x==0)&&(z==0)){
-			ad=5;
+			point=5;
 		}//5
 		if ((x==0)&&(z==90)){
-			ad=1;
+			point=1;
 		}//1
 		if ((x==0)&&(z==180)){
-			ad=6;
+			point=6;
 		}//6
 		if ((x==0)&&(z==270)){
-			ad=3;
+			point=3;
 		}//3
 		if (x==90){
-			ad=4;
+			point=4;
 		}//4
 		if ((x==180)&&(z==0)){
-			ad=6;
+			point=6;
 		}//6
 		if ((x==180)&&(z==90)){
-			ad=3;
+			point=3;
 		}//3
 		if ((x==180)&&(z==180)){
-			ad=5;
+			point=5;
 		}//5
 		if ((x==180)&&(z==270)){
-			ad=1;
+			point=1;
 		}//1
 		if (x==270){
-			ad=2;
+			point=2;
 		}//2		
-		return ad;
+		return point;
 	}
 }
