@@ -83,8 +83,8 @@ public class Floor : MonoBehaviour {
 		case 0:
 		if (GUI.Button(new Rect((Screen.width-200/dsw)/2,Screen.height-51/dsh,200/dsw,50/dsh), "Throw !"))
 		{
-			// Only dice2 is launched in two-dice mode; bSay arms a single announcement of the
-			// result.
+			// dice1 is always launched, dice2 only in two-dice mode; bSay arms a single
+			// announcement of the result.
 			dice1.DiceState=2;
 				if(DiceNo==2){
 					dice2.DiceState=2;
